@@ -1,0 +1,1 @@
+create table Names (FullName nvarchar(100));
