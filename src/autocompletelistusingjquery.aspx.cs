@@ -27,29 +27,29 @@ public partial class autocompletelistusingjquery : System.Web.UI.Page
 
         using (conn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["MyConn"].ConnectionString))
         {
-            DataTable dtPrivilegeName = null;
+            DataTable dtNames = null;
             using (SqlCommand cmd = conn.CreateCommand())
             {
                 cmd.CommandType = System.Data.CommandType.Text;
                 cmd.CommandText = @"select FullName from Names";
                 using (SqlDataAdapter da = new SqlDataAdapter(cmd))
                 {
-                    dtPrivilegeName = new DataTable();
+                    dtNames = new DataTable();
                     // Fill opens and closes the connection itself, so no explicit Open is needed.
-                    da.Fill(dtPrivilegeName);
+                    da.Fill(dtNames);
                 }
             }
 
             StringBuilder data = new StringBuilder();
             data.Append("[");
-            for (int i = 0; i < dtPrivilegeName.Rows.Count; i++)
+            for (int i = 0; i < dtNames.Rows.Count; i++)
             {
 
                 // JavaScriptStringEncode with true wraps each name in double quotes and escapes
                 // quotes, backslashes and control characters, so a name like O"Brien cannot end
                 // the array early; a DBNull becomes "".
-                data.Append(HttpUtility.JavaScriptStringEncode(dtPrivilegeName.Rows[i]["FullName"].ToString(), true));
-                if (i != dtPrivilegeName.Rows.Count - 1) // this is used only ton avoid last value as single value to stringbuilder  
+                data.Append(HttpUtility.JavaScriptStringEncode(dtNames.Rows[i]["FullName"].ToString(), true));
+                if (i != dtNames.Rows.Count - 1) // this is used only ton avoid last value as single value to stringbuilder  
                 {
                     data.Append(",");
                 }
